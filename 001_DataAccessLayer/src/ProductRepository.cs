@@ -1,0 +1,29 @@
+using System;
+
+namespace DataAccessLayer
+{
+    public class ProductRepository
+    {
+        private readonly DatabaseTransactions transaction;
+        
+        public ProductRepository(DatabaseTransactions _transaction)
+        {
+            transaction = _transaction;
+        }      
+        public int AddProduct(ProductEntity _productEntity)
+        {
+            try
+            {
+                transaction.Product.Add(_productEntity);
+                // Returns the number of rows written, normally 1 for a single product.
+                return transaction.SaveChanges();
+            }
+            catch(Exception ex)
+            {
+                // Any failure, including save errors, maps to -1; the exception detail is
+                // discarded.
+                return -1;
+            }
+        }
+    }
+}
