@@ -39,11 +39,25 @@ namespace InventoryManagementSystem.Test
             var _db = new Mock<DatabaseTransactions>();
 
             _db.Setup(c => c.Product).Returns(dbset.Object);
+            _db.Setup(c => c.SaveChanges()).Returns(1);
 
             var _productRepository = new ProductRepository(_db.Object);
 
             int result = _productRepository.AddProduct(product);
             Assert.That(result, Is.EqualTo(1));
+        }
+
+        [Test]
+        public void AddProduct_OnSaveFailure_ShouldReturnMinusOne()
+        {
+            var _db = new Mock<DatabaseTransactions>();
+            _db.Setup(c => c.Product).Returns(new Mock<DbSet<ProductEntity>>().Object);
+            _db.Setup(c => c.SaveChanges()).Throws(new Exception("save failed"));
+
+            var _productRepository = new ProductRepository(_db.Object);
+
+            int result = _productRepository.AddProduct(new ProductEntity { ProductName = "Chair" });
+            Assert.That(result, Is.EqualTo(-1));
         }
     }
 }
