@@ -51,13 +51,17 @@ namespace InventoryManagementSystem.Test
         public void AddProduct_OnSaveFailure_ShouldReturnMinusOne()
         {
             var _db = new Mock<DatabaseTransactions>();
-            _db.Setup(c => c.Product).Returns(new Mock<DbSet<ProductEntity>>().Object);
+            var dbset = new Mock<DbSet<ProductEntity>>();
+            _db.Setup(c => c.Product).Returns(dbset.Object);
             _db.Setup(c => c.SaveChanges()).Throws(new Exception("save failed"));
 
             var _productRepository = new ProductRepository(_db.Object);
+            var product = new ProductEntity { ProductName = "Chair" };
 
-            int result = _productRepository.AddProduct(new ProductEntity { ProductName = "Chair" });
+            int result = _productRepository.AddProduct(product);
             Assert.That(result, Is.EqualTo(-1));
+            // The failed product must not stay tracked, or the next save would retry it.
+            dbset.Verify(d => d.Remove(product), Times.Once());
         }
     }
 }
