@@ -20,7 +20,7 @@ namespace DataAccessLayer
                 // Returns the number of rows written, normally 1 for a single product.
                 return transaction.SaveChanges();
             }
-            catch(Exception ex)
+            catch(Exception)
             {
                 // Any failure, including save errors, maps to -1; the exception detail is
                 // discarded. A product that failed to save is removed, so the next save does not
